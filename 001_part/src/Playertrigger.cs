@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Playertrigger : MonoBehaviour {
+	static public bool Bomb_bool;
+}
