@@ -543,7 +543,7 @@ public class Swapimg : MonoBehaviour {
             }
             else
             {
-                if (GUI.Button(new Rect(Screen.width * 0.790f, Screen.height * 0.29f, Screen.width * 0.1f, Screen.width * 0.1f), " ",CarSelectMenu.customStyles[9]))
+                if (GUI.Button(new Rect(Screen.width * 0.790f, Screen.height * 0.26f, Screen.width * 0.1f, Screen.width * 0.1f), " ",CarSelectMenu.customStyles[9]))
                 {
                     levelsel_bool = false;
                     Load();
