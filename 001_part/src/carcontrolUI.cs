@@ -390,6 +390,7 @@ public class carcontrolUI : MonoBehaviour {
 				PlayerPrefs.SetInt("unity_ads",1);
 				Deatth_Ad=false;
 			}
+			Time.timeScale=0;
 			GUI.Box (new Rect (Screen.width *0, Screen.height *0, Screen.width, Screen.height), "", guiSkin.customStyles[6]);
 			GUI.Box (new Rect (Screen.width*0.325f , Screen.height*0.1f, Screen.width*0.3f,Screen.height*0.1f), "", guiSkin.customStyles[10]);
 			GUI.Box (new Rect (Screen.width*0.2f, Screen.height*0.5f, Screen.width*0.05f,Screen.height*0.425f), "", guiSkin.customStyles[17]);
@@ -407,7 +408,6 @@ public class carcontrolUI : MonoBehaviour {
 				if (PlayerPrefs.GetString ("Sound Status") == "True")
 					GetComponent<AudioSource>().PlayOneShot(buttonClick,20);
 			}
-			Time.timeScale=0;
 
 		}
 		// If both loss and success hold, both screens are drawn in the same frame, and the success
