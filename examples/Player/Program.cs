@@ -19,43 +19,47 @@ public static class Program
         Engine.Play(BuildSettings);
         string line;
         while ((line = Console.ReadLine()) != null)
+            Command(line);
+    }
+
+    /// <summary>Carries out one line of standard input.</summary>
+    public static void Command(string line)
+    {
+        string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        switch (word.FirstOrDefault())
         {
-            string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            switch (word.FirstOrDefault())
-            {
-                case "tap" when word.Length == 3 && float.TryParse(word[1], out float x) && float.TryParse(word[2], out float y):
-                    Engine.Tap(x, y);
-                    break;
-                case "key" when word.Length == 2 && Enum.TryParse(word[1], out KeyCode key):
-                    Engine.Press(key);
-                    break;
-                case "wait" when word.Length == 2 && float.TryParse(word[1], out float seconds):
-                    Engine.Wait(seconds);
-                    break;
-                case "flip" when Car() != null:
-                    Car().transform.up = new Vector3(0, -1, 0);
-                    break;
-                case "upright" when Car() != null:
-                    Car().transform.up = Vector3.up;
-                    break;
-                case "hit" when word.Length == 2 && Car() != null:
-                    GameObject other = new GameObject { tag = word[1] };
-                    other.AddComponent<Collider>();
-                    Engine.Collide(Car().gameObject, other);
-                    break;
-                case "pref" when word.Length == 3 && int.TryParse(word[2], out int value):
-                    PlayerPrefs.SetInt(word[1], value);
-                    break;
-                case "pref" when word.Length == 2:
-                    Console.WriteLine(PlayerPrefs.GetInt(word[1]));
-                    break;
-                case "show":
-                    Show();
-                    break;
-                default:
-                    Console.WriteLine(usage);
-                    break;
-            }
+            case "tap" when word.Length == 3 && float.TryParse(word[1], out float x) && float.TryParse(word[2], out float y):
+                Engine.Tap(x, y);
+                break;
+            case "key" when word.Length == 2 && Enum.TryParse(word[1], out KeyCode key):
+                Engine.Press(key);
+                break;
+            case "wait" when word.Length == 2 && float.TryParse(word[1], out float seconds):
+                Engine.Wait(seconds);
+                break;
+            case "flip" when Car() != null:
+                Car().transform.up = new Vector3(0, -1, 0);
+                break;
+            case "upright" when Car() != null:
+                Car().transform.up = Vector3.up;
+                break;
+            case "hit" when word.Length == 2 && Car() != null:
+                GameObject other = new GameObject { tag = word[1] };
+                other.AddComponent<Collider>();
+                Engine.Collide(Car().gameObject, other);
+                break;
+            case "pref" when word.Length == 3 && int.TryParse(word[2], out int value):
+                PlayerPrefs.SetInt(word[1], value);
+                break;
+            case "pref" when word.Length == 2:
+                Console.WriteLine(PlayerPrefs.GetInt(word[1]));
+                break;
+            case "show":
+                Show();
+                break;
+            default:
+                Console.WriteLine(usage);
+                break;
         }
     }
 
