@@ -18,6 +18,12 @@ public class SelectionTests
             Engine.Frame();
             Game.Tap(5);
             Assert.Equal(new[] { "sound btn_click", "sound btn_click", "sound btn_click", "spinner", "sound btn_click", "scene " + firstLevel }, Game.Printed());
+            // The strip's left part, beside the strip drawn before it, opens its own grid too.
+            Game.Open("ModeSelection");
+            Engine.Tap(Game.Drawn("button", strip)[0].Rect.x + 1, Screen.height / 2);
+            Engine.Frame();
+            Game.Tap(5);
+            Assert.Contains("scene " + firstLevel, Game.Printed());
         }
         Game.Open("ModeSelection");
         Game.Tap(4);

@@ -70,7 +70,7 @@ public class Swapimg : MonoBehaviour {
             GUI.DrawTexture(new Rect(Screen.width*0.015f, Screen.height*0.10f, Screen.width*0.2f, Screen.height*0.12f), levelselection2);
             // The rect spans the full screen height, so the whole vertical strip of the screen
             // responds to a tap.
-            if (GUI.Button(new Rect(Screen.width*0.225f, Screen.height*0, Screen.width*0.30f, Screen.height), " ", CarSelectMenu.customStyles[1]))
+            if (GUI.Button(new Rect(Screen.width*0.225f, Screen.height*0, Screen.width*0.175f, Screen.height), " ", CarSelectMenu.customStyles[1]))
             {
                 levelsel_bool = false;
                 timemode_bool = true;
@@ -85,7 +85,7 @@ public class Swapimg : MonoBehaviour {
                     GetComponent<AudioSource>().PlayOneShot(btn_click, 20);
                 }
             }
-            if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0, Screen.width * 0.30f, Screen.height), " ", CarSelectMenu.customStyles[2]))
+            if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0, Screen.width * 0.175f, Screen.height), " ", CarSelectMenu.customStyles[2]))
             {
                 levelsel_bool = false;
                 timemode_bool = false;
