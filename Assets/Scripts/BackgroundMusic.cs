@@ -12,8 +12,6 @@ public class BackgroundMusic : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        string name1=PlayerPrefs.GetString("Music On");
-
          // Checked every frame; an unset "Music" key reads as 0, so the indicator shows then too.
          if(PlayerPrefs.GetInt("Music")==0)
         {
